@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using Microsoft.Phone.Shell;
-using My_Fitness_App.Resources;
 using My_Fitness_App.DO;
 using My_Fitness_App.Logic;
 using System.Linq;

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Collections.ObjectModel;
 using Microsoft.Phone.Shell;
-using My_Fitness_App.Resources;
 using System.Collections.Generic;
 using My_Fitness_App.DO;
 using My_Fitness_App.Logic;

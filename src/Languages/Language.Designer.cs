@@ -68,7 +68,7 @@ namespace My_Fitness_App.Languages {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die BMI-Einordnung ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die BMI-Einordnung: {0} ähnelt.
         /// </summary>
         public static string BMIClassification {
             get {
@@ -149,7 +149,7 @@ namespace My_Fitness_App.Languages {
         }
         
         /// <summary>
-        ///   Sucht eine lokalisierte Zeichenfolge, die BMI-Wert ähnelt.
+        ///   Sucht eine lokalisierte Zeichenfolge, die BMI-Wert: {0} ähnelt.
         /// </summary>
         public static string BMIValue {
             get {

@@ -1,0 +1,19 @@
+// Stand-in for the phone's LINQ to SQL mapping attributes (System.Data.Linq.Mapping).
+namespace System.Data.Linq.Mapping
+{
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class TableAttribute : Attribute
+    {
+        public string Name { get; set; }
+    }
+
+    [AttributeUsage(AttributeTargets.Property)]
+    public sealed class ColumnAttribute : Attribute
+    {
+        public bool IsPrimaryKey { get; set; }
+
+        public bool IsDbGenerated { get; set; }
+
+        public bool CanBeNull { get; set; } = true;
+    }
+}
