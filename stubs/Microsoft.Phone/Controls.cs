@@ -58,13 +58,13 @@ namespace Microsoft.Phone.Controls
             PhoneApplicationPage page = XamlLoader.CreateComponent(Application.Current.GetType().Assembly, source.OriginalString) as PhoneApplicationPage;
             if (page == null)
             {
-                NavigationFailed?.Invoke(this, new NavigationFailedEventArgs(source, new ArgumentException("No page at " + source)));
+                NavigationFailed?.Invoke(this, new NavigationFailedEventArgs(new ArgumentException("No page at " + source)));
                 return false;
             }
             PhoneApplicationPage left = Content as PhoneApplicationPage;
             if (left != null)
             {
-                left.NavigatedFrom(new NavigationEventArgs(page, source));
+                left.NavigatedFrom(new NavigationEventArgs(source));
                 backStack.Push(new KeyValuePair<PhoneApplicationPage, Uri>(left, current));
             }
             Show(page, source);
@@ -74,13 +74,13 @@ namespace Microsoft.Phone.Controls
         public void GoBack()
         {
             KeyValuePair<PhoneApplicationPage, Uri> back = backStack.Pop();
-            ((PhoneApplicationPage)Content).NavigatedFrom(new NavigationEventArgs(back.Key, back.Value));
+            ((PhoneApplicationPage)Content).NavigatedFrom(new NavigationEventArgs(back.Value));
             Show(back.Key, back.Value);
         }
 
         private void Show(PhoneApplicationPage page, Uri source)
         {
-            NavigationEventArgs e = new NavigationEventArgs(page, source);
+            NavigationEventArgs e = new NavigationEventArgs(source);
             page.NavigationService = new NavigationService(this);
             Content = page;
             current = source;

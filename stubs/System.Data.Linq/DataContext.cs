@@ -220,9 +220,12 @@ namespace System.Data.Linq
             return type.FullName + "/" + key;
         }
 
+        /// <summary>
+        /// The table of a [Table] class bears the class's name.
+        /// </summary>
         private static string TableName(Type type)
         {
-            return type.GetCustomAttribute<TableAttribute>().Name ?? type.Name;
+            return type.Name;
         }
 
         private static List<PropertyInfo> Columns(Type type)

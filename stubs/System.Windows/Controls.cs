@@ -255,29 +255,21 @@ namespace System.Windows.Navigation
 
     public class NavigationEventArgs : EventArgs
     {
-        internal NavigationEventArgs(object content, Uri uri)
+        internal NavigationEventArgs(Uri uri)
         {
-            Content = content;
             Uri = uri;
         }
-
-        public object Content { get; private set; }
 
         public Uri Uri { get; private set; }
     }
 
     public class NavigationFailedEventArgs : EventArgs
     {
-        internal NavigationFailedEventArgs(Uri uri, Exception exception)
+        internal NavigationFailedEventArgs(Exception exception)
         {
-            Uri = uri;
             Exception = exception;
         }
 
-        public Uri Uri { get; private set; }
-
         public Exception Exception { get; private set; }
-
-        public bool Handled { get; set; }
     }
 }

@@ -6,7 +6,6 @@
 // {Binding Path=..., Source={StaticResource KEY}} against the application's resources.
 using System.Collections;
 using System.Collections.Generic;
-using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Text.RegularExpressions;
@@ -175,11 +174,11 @@ namespace System.Windows
             if (type == typeof(string) || type == typeof(object))
                 return text;
             if (type.IsEnum)
-                return Enum.IsDefined(type, text) ? Enum.Parse(type, text) : null;
+                return Enum.Parse(type, text);
             if (type == typeof(Uri))
                 return new Uri(text, UriKind.RelativeOrAbsolute);
-            if (type == typeof(bool) || type == typeof(int) || type == typeof(double))
-                return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
+            if (type == typeof(bool))
+                return bool.Parse(text);
             return null;
         }
     }
