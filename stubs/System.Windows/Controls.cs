@@ -8,37 +8,18 @@ using System.Windows.Media;
 namespace System.Windows.Controls
 {
     /// <summary>
-    /// A panel's children; adding one makes the panel its parent.
+    /// A panel's children or an items control's items; adding one makes the owner its parent.
     /// </summary>
-    public class UIElementCollection : Collection<UIElement>
+    public class ChildCollection<T> : Collection<T>
     {
         private readonly FrameworkElement owner;
 
-        internal UIElementCollection(FrameworkElement owner)
+        internal ChildCollection(FrameworkElement owner)
         {
             this.owner = owner;
         }
 
-        protected override void InsertItem(int index, UIElement item)
-        {
-            owner.Adopt(item);
-            base.InsertItem(index, item);
-        }
-    }
-
-    /// <summary>
-    /// An items control's items; adding one makes the control its parent.
-    /// </summary>
-    public class ItemCollection : Collection<object>
-    {
-        private readonly FrameworkElement owner;
-
-        internal ItemCollection(FrameworkElement owner)
-        {
-            this.owner = owner;
-        }
-
-        protected override void InsertItem(int index, object item)
+        protected override void InsertItem(int index, T item)
         {
             owner.Adopt(item);
             base.InsertItem(index, item);
@@ -84,20 +65,20 @@ namespace System.Windows.Controls
     {
         public ItemsControl()
         {
-            Items = new ItemCollection(this);
+            Items = new ChildCollection<object>(this);
         }
 
-        public ItemCollection Items { get; private set; }
+        public ChildCollection<object> Items { get; private set; }
     }
 
     public class Panel : FrameworkElement
     {
         public Panel()
         {
-            Children = new UIElementCollection(this);
+            Children = new ChildCollection<UIElement>(this);
         }
 
-        public UIElementCollection Children { get; private set; }
+        public ChildCollection<UIElement> Children { get; private set; }
     }
 
     public class Grid : Panel
