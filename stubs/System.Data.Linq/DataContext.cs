@@ -134,22 +134,22 @@ namespace System.Data.Linq
         internal List<TEntity> Read<TEntity>() where TEntity : class
         {
             List<PropertyInfo> columns = Columns(typeof(TEntity));
+            int key = columns.IndexOf(Key(typeof(TEntity)));
             List<TEntity> result = new List<TEntity>();
             using (SqliteCommand command = Command("SELECT " + string.Join(", ", columns.Select(c => "\"" + c.Name + "\"")) + " FROM \"" + TableName(typeof(TEntity)) + "\""))
             using (SqliteDataReader reader = command.ExecuteReader())
             {
                 while (reader.Read())
                 {
-                    TEntity entity = Activator.CreateInstance<TEntity>();
-                    for (int i = 0; i < columns.Count; i++)
-                        columns[i].SetValue(entity, ToProperty(reader.GetValue(i), columns[i].PropertyType));
                     object known;
-                    string rowKey = RowKey(typeof(TEntity), Key(typeof(TEntity)).GetValue(entity));
-                    if (rows.TryGetValue(rowKey, out known))
+                    if (rows.TryGetValue(RowKey(typeof(TEntity), ToProperty(reader.GetValue(key), columns[key].PropertyType)), out known))
                     {
                         result.Add((TEntity)known);
                         continue;
                     }
+                    TEntity entity = Activator.CreateInstance<TEntity>();
+                    for (int i = 0; i < columns.Count; i++)
+                        columns[i].SetValue(entity, ToProperty(reader.GetValue(i), columns[i].PropertyType));
                     Track(entity);
                     result.Add(entity);
                 }
