@@ -144,8 +144,9 @@ namespace PhoneStandIn
             string line;
             while ((line = input.ReadLine()) != null)
             {
-                if (line.Trim() == "ok" || line.Trim() == "cancel")
-                    return line.Trim() == "ok";
+                string answer = line.Trim();
+                if (answer == "ok" || answer == "cancel")
+                    return answer == "ok";
                 output.WriteLine("answer ok or cancel");
             }
             return false;

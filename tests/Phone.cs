@@ -23,7 +23,6 @@ namespace My_Fitness_App.Tests
         {
             Folder = Path.Combine(Path.GetTempPath(), "fitness-tests", Guid.NewGuid().ToString("N"));
             PhoneStorage.Folder = Folder;
-            State.Instance.LastUser = null;
         }
 
         public string Folder { get; private set; }
