@@ -156,6 +156,8 @@ namespace My_Fitness_App {
                 lastMonthBMI = month;
                 lastYearBMI = year;
 
+                monthInfoBMI.Text = Languages.Language.MonthDiagramInfoBMI;
+
                 // set name
                 monthNameBmi.Text = Logic.Month.MonthName(month);
                 yearNameBmi.Text = year.ToString();

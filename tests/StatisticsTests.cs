@@ -41,6 +41,7 @@ namespace My_Fitness_App.Tests
             StartOnStatistics(out screen);
             Assert.Contains("chart1: chart of WeightInUserUnit by EntryDay: 1 -> 80\n", screen.Replace("\r", ""));
             Assert.Contains("chart2: chart of BMI, UpperOptimalBMI, LowerOptimalBMI by EntryDay: 1 -> 24.97, 25, 20\n", screen.Replace("\r", ""));
+            Assert.Contains("monthInfoBMI: \"Tipp: Durch auswählen lassen sich einzelne Punkte anzeigen\"", screen);
             string[] yearPoints = Month < OtherMonth
                 ? new[] { Date(Year, Month, 1) + " -> 80", Date(Year, OtherMonth, 5) + " -> 82" }
                 : new[] { Date(Year, OtherMonth, 5) + " -> 82", Date(Year, Month, 1) + " -> 80" };
