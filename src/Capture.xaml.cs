@@ -97,7 +97,7 @@ namespace My_Fitness_App
             }
             // Used only when there is no back entry, for example when the page was opened
             // directly.
-            NavigationService.Navigate(new Uri("MainPage.xaml", UriKind.RelativeOrAbsolute));
+            NavigationService.Navigate(new Uri("/MainPage.xaml", UriKind.RelativeOrAbsolute));
         }
 
         private void weightText_KeyDown(object sender, KeyEventArgs e)

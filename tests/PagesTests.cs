@@ -172,6 +172,10 @@ namespace My_Fitness_App.Tests
             Assert.Contains("=== Capture ===", screen);
             Assert.Equal(0, DataAccess.GetLastWeight(martin));
             Assert.Contains("=== MainPage ===", phone.Do("bar cancel"));
+
+            // Opened with no page before it, the page leaves for the main page.
+            phone.StartAt("/Capture.xaml");
+            Assert.Contains("=== MainPage ===", phone.Do("bar cancel"));
         }
 
         [Fact]

@@ -33,11 +33,19 @@ namespace My_Fitness_App.Tests
         public string Start(params string[] answers)
         {
             State.Instance.LastUser = null;
+            return StartAt("/MainPage.xaml", answers);
+        }
+
+        /// <summary>
+        /// The start on the given page, with no page before it; the selected user stays.
+        /// </summary>
+        public string StartAt(string page, params string[] answers)
+        {
             App app = new App();
             phone = new ConsolePhone(new StringReader(string.Join("\n", answers)), output);
             phone.Launch();
             output.GetStringBuilder().Clear();
-            app.RootFrame.Navigate(new Uri("/MainPage.xaml", UriKind.Relative));
+            app.RootFrame.Navigate(new Uri(page, UriKind.Relative));
             phone.Show();
             return output.ToString();
         }

@@ -18,10 +18,12 @@ namespace My_Fitness_App.DO
         /// </summary>
         public static void AddTestData()
         {
-            DataContext context = new DataContext();
-            // Deleting first ensures the sample data replaces all existing users and entries.
-            context.DeleteDatabase();
-            context.CreateDatabase();
+            using (DataContext context = new DataContext())
+            {
+                // Deleting first ensures the sample data replaces all existing users and entries.
+                context.DeleteDatabase();
+                context.CreateDatabase();
+            }
 
             User testMan = DataAccess.CreateUser();
             testMan.Name = "Martin";

@@ -11,6 +11,7 @@ namespace My_Fitness_App.Logic {
         public static void Show() {
             try {
                 // Created and attached to the tray once; later calls only toggle IsIndeterminate.
+                // A failed attach leaves the field empty, so the next call tries again.
                 if (_progressIndicator == null) {
                     _progressIndicator = new Microsoft.Phone.Shell.ProgressIndicator();
                     _progressIndicator.IsVisible = true;
@@ -18,6 +19,7 @@ namespace My_Fitness_App.Logic {
                 }
                 _progressIndicator.IsIndeterminate = true;
             } catch (Exception) {
+                _progressIndicator = null;
             }
         }
         public static void Hide() {

@@ -55,6 +55,9 @@ namespace Microsoft.Phone.Controls
 
         public bool Navigate(Uri source)
         {
+            // As on the phone, a relative page address must begin with '/'.
+            if (!source.IsAbsoluteUri && !source.OriginalString.StartsWith("/"))
+                throw new ArgumentException("Navigation needs a relative URI that begins with '/': " + source);
             PhoneApplicationPage page = XamlLoader.CreateComponent(Application.Current.GetType().Assembly, source.OriginalString) as PhoneApplicationPage;
             if (page == null)
             {
